@@ -17,6 +17,7 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 
 using Microsoft.VisualBasic.FileIO;
+using ICSharpCode.SharpZipLib.Tar;
 
 using System.IO.Compression;
 using System.Text;
@@ -51,7 +52,7 @@ namespace policyViewer
         private string selected_appliance_text = "";
 
         string mwgVersion = "NO_VERSION_SET";
-        string transformPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\policyViewer.xslt";
+        string transformPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "policyViewer.xslt");
 
         public policyViewerForm()
         {
@@ -904,9 +905,9 @@ namespace policyViewer
         {
             toolStripStatusLabel1.Text = "Loading:Handshake";
             string dir = Path.GetDirectoryName(applicationPath);
-            string path_handshake = dir + @"\handshake\";
-            string path_actions = path_handshake + @"actions\";
-            string path_engines = path_handshake + @"engines\";
+            string path_handshake = Path.Combine(dir, "handshake");
+            string path_actions = Path.Combine(path_handshake, "actions");
+            string path_engines = Path.Combine(path_handshake, "engines");
             handshakeXml.LoadXml(Encoding.ASCII.GetString(Convert.FromBase64String(Properties.Resources.handshakes_b64)));
 
             if (Directory.Exists(path_handshake)) { loadHandshakeFiles("handshake", path_handshake); }
@@ -2549,7 +2550,7 @@ namespace policyViewer
                 foreach (XmlNode node in backupXml.SelectNodes("/co_backup_definition/co_backup_file"))
                 {
                     string name = node.Attributes["name"].Value;
-                    string path = Path.GetFullPath(exportPath + "\\" + name);
+                    string path = Path.GetFullPath(Path.Combine(exportPath, name));
                     if (!path.StartsWith(basePath, StringComparison.OrdinalIgnoreCase)) { continue; }
                     string dir = Path.GetDirectoryName(path);
                     toolStripStatusLabel1.Text = "Extracting:" + path;

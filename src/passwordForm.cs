@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace policyViewer
+{
+    public partial class passwordForm : Form
+    {
+        public passwordForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
