@@ -266,7 +266,7 @@
           <xsl:if test="@name">: <xsl:value-of select="@name"/></xsl:if>
         </h4>
         <xsl:call-template name="attributes"/>
-        <xsl:apply-templates select="*[*]" mode="section"/>
+        <xsl:apply-templates select="*[* or @*]" mode="section"/>
         <xsl:call-template name="children"/>
       </div>
     </xsl:if>
@@ -285,7 +285,7 @@
 
   <!-- the text-only children as name: value -->
   <xsl:template name="children">
-    <xsl:variable name="leaves" select="*[not(*) and normalize-space(.) and ($showDetails != 'false' or local-name() != 'description')]"/>
+    <xsl:variable name="leaves" select="*[not(* or @*) and normalize-space(.) and ($showDetails != 'false' or local-name() != 'description')]"/>
     <xsl:if test="$leaves">
       <table>
         <xsl:for-each select="$leaves">
