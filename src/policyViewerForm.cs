@@ -256,6 +256,7 @@ namespace policyViewer
 
             if (file != null)
             {
+                openFileDialog1.FileName = file;
                 if (file.EndsWith(".zip"))
                 {
                     openFeedback(file);

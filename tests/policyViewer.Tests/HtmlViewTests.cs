@@ -11,7 +11,7 @@ namespace policyViewer.Tests
         {
             using (policyViewerForm form = Viewer.Start())
             {
-                Viewer.Call(form, "openBackup", Viewer.Backup());
+                Viewer.Open(form, Viewer.Backup());
                 TreeView rules = Viewer.Tree(form, "treeViewRuleSets");
                 rules.SelectedNode = Viewer.Find(form, "treeViewRuleSets", "Media");
                 Assert.Contains("name=\"Block media types\"", Viewer.Get<TextBox>(form, "textBoxXml").Text);
@@ -41,7 +41,7 @@ namespace policyViewer.Tests
         {
             using (policyViewerForm form = Viewer.Start())
             {
-                Viewer.Call(form, "openBackup", Viewer.Backup());
+                Viewer.Open(form, Viewer.Backup());
                 string html = Viewer.Html(form, xpath);
                 foreach (string text in shown) { Assert.Contains(text, html); }
             }
@@ -52,7 +52,7 @@ namespace policyViewer.Tests
         {
             using (policyViewerForm form = Viewer.Start())
             {
-                Viewer.Call(form, "openBackup", Viewer.Backup());
+                Viewer.Open(form, Viewer.Backup());
                 string all = Viewer.Html(form, "/libraryContent/ruleGroup");
                 Assert.Contains("Old rule", all);
                 Assert.Contains("Blocks the hosts on the block list", all);
@@ -81,7 +81,7 @@ namespace policyViewer.Tests
             }))
             using (policyViewerForm form = Viewer.Start())
             {
-                Viewer.Call(form, "openBackup", Viewer.Backup());
+                Viewer.Open(form, Viewer.Backup(), dialogs);
                 Viewer.Click(form, "printPreviewToolStripButton_Click");
                 Assert.Equal("/libraryContent/ruleGroup | /libraryContent/lists/entry/list", ruletree);
                 string xml = Viewer.Get<TextBox>(form, "textBoxXml").Text;

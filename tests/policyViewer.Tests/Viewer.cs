@@ -58,6 +58,17 @@ namespace policyViewer.Tests
             return form;
         }
 
+        /// <summary>File > Open with the filter of the file's kind, the file typed into the open dialog.</summary>
+        public static void Open(policyViewerForm form, string file, Dialogs dialogs = null)
+        {
+            Properties.Settings.Default.defaultOpenFilter = file.EndsWith(".backup") ? 1 : file.EndsWith(".zip") ? 3 : 2;
+            using (Dialogs own = dialogs == null ? new Dialogs() : null)
+            {
+                (dialogs ?? own).AnswerFile(file, true);
+                Click(form, "openToolStripButton_Click");
+            }
+        }
+
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, Members).GetValue(target);
@@ -217,7 +228,7 @@ namespace policyViewer.Tests
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
-        readonly List<KeyValuePair<string, Action<Form>>> answers = new List<KeyValuePair<string, Action<Form>>>();
+        readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
         readonly Timer timer = new Timer() { Interval = 50 };
 
@@ -229,14 +240,14 @@ namespace policyViewer.Tests
 
         public Dialogs Answer<T>(Action<T> answer) where T : Form
         {
-            answers.Add(new KeyValuePair<string, Action<Form>>(typeof(T).Name, f => answer((T)f)));
+            answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T, f => answer((T)f)));
             return this;
         }
 
-        /// <summary>Mono's file dialogs: types the path and presses Save / Open.</summary>
-        public Dialogs AnswerFile(string path)
+        /// <summary>Mono's file dialogs: types the path and presses Save / Open; first, for the dialog open now.</summary>
+        public Dialogs AnswerFile(string path, bool first = false)
         {
-            answers.Add(new KeyValuePair<string, Action<Form>>("DialogForm", f =>
+            answers.Insert(first ? 0 : answers.Count, new KeyValuePair<Func<Form, bool>, Action<Form>>(f => Find<ComboBox>(f).Any(), f =>
             {
                 Find<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Find<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
@@ -247,7 +258,7 @@ namespace policyViewer.Tests
         /// <summary>Mono's folder dialog: OK on the folder it opened in.</summary>
         public Dialogs AnswerFolder()
         {
-            answers.Add(new KeyValuePair<string, Action<Form>>("DialogForm", f => Find<Button>(f).First(b => b.Text == "OK").PerformClick()));
+            answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f.Text == "Browse For Folder", f => Find<Button>(f).First(b => b.Text == "OK").PerformClick()));
             return this;
         }
 
@@ -271,7 +282,7 @@ namespace policyViewer.Tests
                     form.DialogResult = DialogResult.OK;
                     continue;
                 }
-                int next = answers.FindIndex(a => a.Key == type);
+                int next = answers.FindIndex(a => a.Key(form));
                 if (next < 0)
                 {
                     // a dialog the test did not expect: record it and cancel it rather than hang
