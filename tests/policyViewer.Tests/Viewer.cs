@@ -292,7 +292,8 @@ namespace policyViewer.Tests
                 }
                 Action<Form> answer = answers[next].Value;
                 answers.RemoveAt(next);
-                answer(form);
+                // out of this tick, so that the timer still ticks for the dialogs the answer opens
+                form.BeginInvoke((Action)(() => answer(form)));
             }
         }
 
