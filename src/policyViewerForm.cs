@@ -163,6 +163,7 @@ namespace policyViewer
             fi.backupFileName = "";
             if (fi.ShowDialog() != DialogResult.OK) { toolStripStatusLabel1.Text = "Import Cancelled"; return; }
             toolStripStatusLabel1.Text = "Imported: " + fi.backupFileName;
+            openFileDialog1.FileName = fi.backupFileName;
             loadBackupXml(fi.backupFileName);
             extractFilesToolStripMenuItem.Enabled =true ;
             treeViewRuleSets.ContextMenuStrip = contextMenuStripRules;
