@@ -8,6 +8,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Xsl;
 using ICSharpCode.SharpZipLib.Tar;
 using policyViewer;
 using Xunit;
@@ -119,8 +120,20 @@ namespace policyViewer.Tests
         public static string Html(policyViewerForm form, string xpath, string showDetails = "true", string showDisabled = "true")
         {
             XmlDocument library = Get<XmlDocument>(form, "ruleLibraryXml");
-            XslCompiledTransformHelper transform = new XslCompiledTransformHelper(Get<XmlDocument>(form, "xslTransformXml"));
-            return transform.Run(library, xpath, showDetails, showDisabled);
+            XslCompiledTransform transform = new XslCompiledTransform();
+            transform.Load(Get<XmlDocument>(form, "xslTransformXml"));
+            XsltArgumentList args = new XsltArgumentList();
+            args.AddParam("XPath", "", library.CreateNavigator().Select(xpath));
+            args.AddParam("Tag", "", xpath);
+            args.AddParam("Id", "", "");
+            args.AddParam("Title", "", "Title");
+            args.AddParam("showDetails", "", showDetails);
+            args.AddParam("showDisabled", "", showDisabled);
+            using (StringWriter output = new StringWriter())
+            {
+                transform.Transform(library, args, output);
+                return output.ToString();
+            }
         }
 
         public static byte[] Tgz(params string[] skip)
@@ -192,32 +205,6 @@ namespace policyViewer.Tests
                 }
             }
             return path;
-        }
-    }
-
-    class XslCompiledTransformHelper
-    {
-        readonly System.Xml.Xsl.XslCompiledTransform transform = new System.Xml.Xsl.XslCompiledTransform();
-
-        public XslCompiledTransformHelper(XmlDocument stylesheet)
-        {
-            transform.Load(stylesheet);
-        }
-
-        public string Run(XmlDocument library, string xpath, string showDetails, string showDisabled)
-        {
-            System.Xml.Xsl.XsltArgumentList args = new System.Xml.Xsl.XsltArgumentList();
-            args.AddParam("XPath", "", library.CreateNavigator().Select(xpath));
-            args.AddParam("Tag", "", xpath);
-            args.AddParam("Id", "", "");
-            args.AddParam("Title", "", "Title");
-            args.AddParam("showDetails", "", showDetails);
-            args.AddParam("showDisabled", "", showDisabled);
-            using (StringWriter output = new StringWriter())
-            {
-                transform.Transform(library, args, output);
-                return output.ToString();
-            }
         }
     }
 
