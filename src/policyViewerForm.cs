@@ -563,9 +563,9 @@ namespace policyViewer
             fe.lastPath = Path.GetDirectoryName(openFileDialog1.FileName);
             fe.textBoxFileName.Text = DateTime.Now.ToString("yyyy-MM-dd_hh_mm_") + fe.textBoxRuleName.Text + ".lists";
             if (fe.ShowDialog() != DialogResult.OK) { return; }
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["name"].InnerText = SecurityElement.Escape(fe.textBoxRuleName.Text);
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["version"].InnerText = SecurityElement.Escape(fe.textBoxVersion.Text);
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["description"].InnerText = SecurityElement.Escape(fe.textBoxDescription.Text.Replace("\r\n", "\n"));
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["name"].InnerText = fe.textBoxRuleName.Text;
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["version"].InnerText = fe.textBoxVersion.Text;
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["description"].InnerText = fe.textBoxDescription.Text.Replace("\r\n", "\n");
 
 
             //get lists
@@ -652,9 +652,9 @@ namespace policyViewer
             fe.textBoxFileName.Text = DateTime.Now.ToString("yyyy-MM-dd_hh_mm_") + fe.textBoxRuleName.Text + ".xml";
             if (fe.ShowDialog() != DialogResult.OK) { return; }
 
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["name"].InnerText = SecurityElement.Escape(fe.textBoxRuleName.Text);
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["version"].InnerText = SecurityElement.Escape(fe.textBoxVersion.Text);
-            exportRuleLibraryXml.DocumentElement["libraryObject"]["description"].InnerText = SecurityElement.Escape(fe.textBoxDescription.Text.Replace("\r\n", "\n"));
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["name"].InnerText = fe.textBoxRuleName.Text;
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["version"].InnerText = fe.textBoxVersion.Text;
+            exportRuleLibraryXml.DocumentElement["libraryObject"]["description"].InnerText = fe.textBoxDescription.Text.Replace("\r\n", "\n");
 
             toolStripStatusLabel1.Text = "Exporting: " + fe.textBoxRuleName.Text;
             Application.DoEvents();
@@ -1000,7 +1000,7 @@ namespace policyViewer
                 {
                     co_node = backupXml.DocumentElement["co_generator"]["co_node"].Attributes["id"].Value;
                 }
-                if (backupXml.DocumentElement["co_generator"]["co_node"]["co_version"] != null)
+                if (backupXml.DocumentElement["co_generator"]["co_node"]?["co_version"] != null)
                 {
                     mwgVersion = backupXml.DocumentElement["co_generator"]["co_node"]["co_version"].Attributes["major"].Value;
                     mwgVersion = mwgVersion + "." + backupXml.DocumentElement["co_generator"]["co_node"]["co_version"].Attributes["minor"].Value;
@@ -1656,16 +1656,14 @@ namespace policyViewer
                 try
                 {
                     workXml.LoadXml(Encoding.UTF8.GetString(Convert.FromBase64String(backupXml.SelectSingleNode("//co_backup_file[starts-with(@name,'" + co_file + "/global/cm_cluster_global/license.xml')]").InnerText)).Replace("\0", ""));
+                    if (cfgXml["co_nodes"]["co_license"] == null) { cfgXml["co_nodes"].InnerXml = cfgXml["co_nodes"].InnerXml + "<co_license product=\"mwg\"><license/></co_license>"; }
+                    cfgXml["co_nodes"]["co_license"].InnerXml = workXml.DocumentElement.OuterXml;
                 } catch (Exception ee) {
                     MessageBox.Show("nulls in license.xml:" + 
                         "\r\n" + co_file +
                         "\r\nSkipping File" +
                         "\r\n" + ee.ToString());
                 }
-
-                workXml.LoadXml(Encoding.UTF8.GetString(Convert.FromBase64String(backupXml.SelectSingleNode("//co_backup_file[starts-with(@name,'" + co_file + "/global/cm_cluster_global/license.xml')]").InnerText)).Replace("\0",""));
-                if (cfgXml["co_nodes"]["co_license"] == null) { cfgXml["co_nodes"].InnerXml = cfgXml["co_nodes"].InnerXml + "<co_license product=\"mwg\"><license/></co_license>"; }
-                cfgXml["co_nodes"]["co_license"].InnerXml = workXml.DocumentElement.OuterXml;
             }
             workXml.RemoveAll();
             foreach (XmlNode node in backupXml.SelectNodes("//co_backup_file[starts-with(@name,'" + co_file + "/global/cm_cluster_global/cfg/')]"))
@@ -1829,6 +1827,7 @@ namespace policyViewer
             }
             else
             {
+                if (ruleLibraryXml.SelectSingleNode("//accounts") == null)      { ruleLibraryXml.DocumentElement.AppendChild(ruleLibraryXml.CreateElement("accounts")); }
                 workXml.RemoveAll();
                 workXml.LoadXml("<com.scur.k.shared.data.AdminAuthContainer>" +
                         "<authWithExternalServerFirst>false</authWithExternalServerFirst>" +
@@ -2186,7 +2185,7 @@ namespace policyViewer
                     adminAuthNode.Name = "com.scur.k.shared.data.AdminAuthContainer";
                     adminAuthNode.Tag = xPath;
                     if (ruleLibraryXml.SelectSingleNode(xPath) != null &&
-                        ruleLibraryXml.SelectSingleNode(xPath).InnerText == "true")
+                        ruleLibraryXml.SelectSingleNode(xPath + "/authWithExternalServerFirst")?.InnerText == "true")
                     {
                         adminAuthNode.Text = " Authentication (external)";
                         adminAuthNode.SelectedImageIndex = adminAuthNode.ImageIndex = 16;
@@ -2210,14 +2209,14 @@ namespace policyViewer
             long lineCount = 0;
             foreach (string file in openFileDialog1.FileNames)
             {
-                if (file.EndsWith("log"))
+                if (file.EndsWith("log") || file.EndsWith("log.gz"))
                 {
 
                     toolStripStatusLabel1.Text = Path.GetFileName(file) + ": lines:" + "0" + " errors:" + exceptionCount;
                     Application.DoEvents();
 
                     //read rules.log
-                    using (TextFieldParser parser = new TextFieldParser(file))
+                    using (TextFieldParser parser = file.EndsWith(".gz") ? new TextFieldParser(new GZipStream(File.OpenRead(file), CompressionMode.Decompress)) : new TextFieldParser(file))
                     {
                         parser.Delimiters = new string[] { " " };
                         parser.HasFieldsEnclosedInQuotes = true;

@@ -35,6 +35,11 @@ namespace Microsoft.VisualBasic.FileIO
             reader = new StreamReader(path);
         }
 
+        public TextFieldParser(Stream stream)
+        {
+            reader = new StreamReader(stream);
+        }
+
         public string[] Delimiters { get; set; }
         public bool HasFieldsEnclosedInQuotes { get; set; } = true;
         public FieldType TextFieldType { get; set; } = FieldType.Delimited;

@@ -36,7 +36,7 @@ namespace policyViewer.Tests
         public void ExportRuleSetTakesWhatTheRuleSetUses()
         {
             string file = Viewer.TempPath("block.lists");
-            using (Dialogs dialogs = new Dialogs().Answer<exportForm>(e => Save(e, file)))
+            using (Dialogs dialogs = new Dialogs().Answer<exportForm>(e => { e.textBoxRuleName.Text += " & <more>"; Save(e, file); }))
             using (policyViewerForm form = Viewer.Start())
             {
                 Viewer.Open(form, Viewer.Backup(), dialogs);
@@ -45,7 +45,7 @@ namespace policyViewer.Tests
 
                 XmlDocument library = new XmlDocument();
                 library.Load(file);
-                Assert.Equal("Block list", library.SelectSingleNode("/libraryContent/libraryObject/name").InnerText);
+                Assert.Equal("Block list & <more>", library.SelectSingleNode("/libraryContent/libraryObject/name").InnerText);
                 Assert.Equal(new[] { "Block list", "Media" }, library.SelectNodes("//ruleGroup/@name").Cast<XmlNode>().Select(n => n.Value));
                 Assert.Equal(new[] { "L1", "L2" }, library.SelectNodes("/libraryContent/lists/entry/string").Cast<XmlNode>().Select(n => n.InnerText));
                 Assert.Equal(new[] { "CFG1" }, library.SelectNodes("/libraryContent/configurations/configuration/@id").Cast<XmlNode>().Select(n => n.Value));
@@ -61,13 +61,16 @@ namespace policyViewer.Tests
         public void ExportListWritesALibraryWithThatList()
         {
             string file = Viewer.TempPath("list.xml");
-            using (Dialogs dialogs = new Dialogs().Answer<exportForm>(e => Save(e, file)))
+            using (Dialogs dialogs = new Dialogs().Answer<exportForm>(e => { e.textBoxDescription.Text = "hosts & <more>"; Save(e, file); }))
             using (policyViewerForm form = Viewer.Start())
             {
                 Viewer.Open(form, Viewer.Backup(), dialogs);
                 Viewer.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
                 Viewer.Tree(form, "treeViewLists").SelectedNode = Viewer.Find(form, "treeViewLists", "Blocked hosts");
                 Viewer.Click(form, "exportListsToolStripMenuItem_Click");
+                XmlDocument library = new XmlDocument();
+                library.Load(file);
+                Assert.Equal("hosts & <more>", library.SelectSingleNode("/libraryContent/libraryObject/description").InnerText);
 
                 Viewer.Open(form, file, dialogs);
                 Assert.Equal(new[] { "Custom Lists", "String", "Blocked hosts" }, Viewer.Texts(form, "treeViewLists"));

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -68,18 +69,27 @@ namespace policyViewer.Tests
                 "\"[02/Jan/2024:03:04:06 +0000]\" \"RG1|R1\" R1",
                 "\"[02/Jan/2024:03:04:07 +0000]\" \"RG2|R4 R4",
             });
-            using (Dialogs dialogs = new Dialogs().AnswerFile(log))
+            string gz = log + ".gz";
+            using (FileStream input = File.OpenRead(log))
+            using (GZipStream output = new GZipStream(File.Create(gz), CompressionMode.Compress))
+            {
+                input.CopyTo(output);
+            }
+            using (Dialogs dialogs = new Dialogs().AnswerFile(log).AnswerFile(gz))
             using (policyViewerForm form = Viewer.Start())
             {
-                Viewer.Open(form, Viewer.Backup(), dialogs);
-                Viewer.Click(form, "importRuleUsageLogToolStripMenuItem_Click");
-                Assert.Empty(dialogs.Messages);
-                string[] tree = Viewer.Texts(form, "treeViewRuleSets");
-                Assert.Contains("Block list [2/1/0]", tree);
-                Assert.Contains("Block if host in list [2(2)/1(0)/0(0)]", tree);
-                Assert.Contains("Block media types [1/0/0]", tree);
-                // the line with the broken quote counts for nothing
-                Assert.Contains("Allow list", tree);
+                foreach (string file in new[] { log, gz })
+                {
+                    Viewer.Open(form, Viewer.Backup(), dialogs);
+                    Viewer.Click(form, "importRuleUsageLogToolStripMenuItem_Click");
+                    Assert.Empty(dialogs.Messages);
+                    string[] tree = Viewer.Texts(form, "treeViewRuleSets");
+                    Assert.Contains("Block list [2/1/0]", tree);
+                    Assert.Contains("Block if host in list [2(2)/1(0)/0(0)]", tree);
+                    Assert.Contains("Block media types [1/0/0]", tree);
+                    // the line with the broken quote counts for nothing
+                    Assert.Contains("Allow list", tree);
+                }
             }
         }
 
