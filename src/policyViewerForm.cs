@@ -894,12 +894,11 @@ namespace policyViewer
         private void add2ConfigStore(string p, byte[] buffer)
         {
             XmlElement el;
-            XmlNode node;
 
             el = backupXml.CreateElement("co_backup_file");
             el.SetAttribute("name", p);
             el.InnerText = Convert.ToBase64String(buffer);
-            node = backupXml.DocumentElement.AppendChild(el);
+            backupXml.DocumentElement.AppendChild(el);
 
         }
 
@@ -936,7 +935,6 @@ namespace policyViewer
                 if (fileEntries.Length < 1) { return; }
                 foreach (string file in fileEntries)
                 {
-                    Path.GetFileName(file);
                     workXml.RemoveAll();
                     workXml.Load(file);
                     foreach (XmlNode node in workXml.SelectNodes("//id"))
@@ -1560,7 +1558,6 @@ namespace policyViewer
             {
                 foreach (XmlNode node in backupXml.SelectNodes("//co_backup_file[starts-with(@name,'" + co_file + "/cfg/')]"))
                 {
-                    string name = node.Attributes["name"].Value;
                     if (node.Attributes["name"].Value.EndsWith(".xml"))
                     {
                         workXml.LoadXml(Encoding.UTF8.GetString(Convert.FromBase64String(node.InnerText)));
@@ -1687,7 +1684,6 @@ namespace policyViewer
                 XmlAttribute a;
                 XmlAttribute hostnameAttribute;
                 string hostname;
-                string myhostname;
 
                 a = cfgXml.CreateAttribute("id");
                 a.Value = cId;
@@ -1751,8 +1747,7 @@ namespace policyViewer
                 }
                 //insert hostname attribute at eof
                 hostname = "*unknown*";
-                myhostname = "//configurationProperty[@key='network.hostname']";
-                XmlNode hostnameNode = node.SelectSingleNode(myhostname);
+                XmlNode hostnameNode = node.SelectSingleNode("//configurationProperty[@key='network.hostname']");
                 if (hostnameNode != null && hostnameNode.Attributes["value"] != null) { hostname = hostnameNode.Attributes["value"].Value; }
                 hostnameAttribute = cfgXml.CreateAttribute("hostname");
                 hostnameAttribute.Value = hostname;
@@ -2274,17 +2269,17 @@ namespace policyViewer
                                         {
                                             RuleCount newRuleCount = new RuleCount();
                                             newRuleCount.Id = ruleId;
-                                            if (isReq) { newRuleCount.Request = newRuleCount.Request + (long)1; }
-                                            if (isResp) { newRuleCount.Response = newRuleCount.Response + (long)1; }
-                                            if (isEmbed) { newRuleCount.Embedded = newRuleCount.Embedded + (long)1; }
+                                            if (isReq) { newRuleCount.Request = newRuleCount.Request + 1; }
+                                            if (isResp) { newRuleCount.Response = newRuleCount.Response + 1; }
+                                            if (isEmbed) { newRuleCount.Embedded = newRuleCount.Embedded + 1; }
                                             requestList.Add(newRuleCount);
                                             continue;
                                         }
                                         else
                                         {
-                                            if (isReq) { ct.Request = ct.Request + (long)1; }
-                                            if (isResp) { ct.Response = ct.Response + (long)1; }
-                                            if (isEmbed) { ct.Embedded = ct.Embedded + (long)1; }
+                                            if (isReq) { ct.Request = ct.Request + 1; }
+                                            if (isResp) { ct.Response = ct.Response + 1; }
+                                            if (isEmbed) { ct.Embedded = ct.Embedded + 1; }
                                         }
                                     }
                                     prevKey = ""; isEmbed = isResp = isEmbed = false;
@@ -2313,17 +2308,17 @@ namespace policyViewer
                                         {
                                             RuleCount newRuleCount = new RuleCount();
                                             newRuleCount.Id = ruleId;
-                                            if (isReq) { newRuleCount.Request = newRuleCount.Request + (long)1; }
-                                            if (isResp) { newRuleCount.Response = newRuleCount.Response + (long)1; }
-                                            if (isEmbed) { newRuleCount.Embedded = newRuleCount.Embedded + (long)1; }
+                                            if (isReq) { newRuleCount.Request = newRuleCount.Request + 1; }
+                                            if (isResp) { newRuleCount.Response = newRuleCount.Response + 1; }
+                                            if (isEmbed) { newRuleCount.Embedded = newRuleCount.Embedded + 1; }
                                             responseList.Add(newRuleCount);
                                             continue;
                                         }
                                         else
                                         {
-                                            if (isReq) { ct.Request = ct.Request + (long)1; }
-                                            if (isResp) { ct.Response = ct.Response + (long)1; }
-                                            if (isEmbed) { ct.Embedded = ct.Embedded + (long)1; }
+                                            if (isReq) { ct.Request = ct.Request + 1; }
+                                            if (isResp) { ct.Response = ct.Response + 1; }
+                                            if (isEmbed) { ct.Embedded = ct.Embedded + 1; }
                                         }
                                     }
                                     prevKey = ""; isEmbed = isResp = isEmbed = false;
@@ -2623,7 +2618,7 @@ namespace policyViewer
                 }
 
                 textBoxXml.Text = "";
-                textBoxXml.Text = Xml2Text(originalRuleLibraryXml.SelectNodes(Tag.ToString()));
+                textBoxXml.Text = Xml2Text(originalRuleLibraryXml.SelectNodes(Tag));
 
                 webBrowser1.DocumentText = "";
                 webBrowser1.DocumentText = o;
