@@ -1642,8 +1642,8 @@ namespace policyViewer
         {
             workXml.RemoveAll();
 
-            string nodeId = backupXml.SelectSingleNode("//co_generator/co_node").InnerXml;
-            cfgXml.LoadXml("<co_nodes id=\"" + co_node + "\">" + nodeId + "</co_nodes>");
+            string generatorXml = backupXml.SelectSingleNode("//co_generator/co_node").InnerXml;
+            cfgXml.LoadXml("<co_nodes id=\"" + co_node + "\">" + generatorXml + "</co_nodes>");
             XmlNode coNode;
 
 
